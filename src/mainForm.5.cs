@@ -52,7 +52,7 @@ namespace CyreRia
             usercontrol = peo;
             IsReadWriteEnabled();
             string[] split = CommandTextList["GTPEO"].Split('|');
-            TB_SEND_MAINFORM.Text = split[tmp.CB_ALARMID_GTTMP.SelectedIndex];
+            TB_SEND_MAINFORM.Text = split[peo.CB_PEOID_GTPEO.SelectedIndex];
         }
 
         private void LL_GTRMD_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

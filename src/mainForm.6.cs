@@ -12,26 +12,6 @@ namespace CyreRia
 {
     public partial class mainForm : Form
     {
-        /// <summary>
-        /// When false, the result and failure dialogs are not shown ("only using this tool").
-        /// </summary>
-        public bool command_back;
-        private UserControl usercontrol;
-        private ATCOMMAND Executing_CMD;
-        /// <summary>
-        /// Counts failed simple commands of the grouped types until the group's closing "Device
-        /// sleep" reports them.
-        /// </summary>
-        private int Command_error_count = 0;
-        private int operate_all_configuration = 0;  //0 means no 1 means read all 2 means write all
-        public RawComView rawcomview;
-        public GTCFG cfg = new GTCFG();
-        public GTASC asc = new GTASC();
-        public GTRTO rto = new GTRTO();
-        public GTCMD cmd = new GTCMD();
-        public GTGAM gam = new GTGAM();
-        public Upgrade upg = new Upgrade();
-
         private void CommandParse(object obj)
         {
             // Invoke blocks the calling thread until the UI thread has finished parsing, so the

@@ -165,7 +165,6 @@ namespace CyreRia
         public Upgrade upg = null;
         private int listview_counter = 0;
 
-        private IContainer components;
         /// <summary>
         /// SerialPort raises DataReceived on a worker thread, so any handler that touches controls
         /// must marshal back to the UI thread with Invoke or BeginInvoke.

@@ -1,0 +1,12 @@
+namespace CyreRia.AlarmSettings
+{
+    /// <summary>
+    /// Settings page for AT+GTSIM.
+    /// </summary>
+    public class GTSIM : CommandPage
+    {
+        public GTSIM() : base("GTSIM", "Binding SIM Card")
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace CyreRia.IOApplication
+{
+    /// <summary>
+    /// Settings page for AT+GTEPS.
+    /// </summary>
+    public class GTEPS : CommandPage
+    {
+        public GTEPS() : base("GTEPS", "External Power Supply Monitoring")
+        {
+        }
+    }
+}

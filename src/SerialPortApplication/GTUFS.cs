@@ -1,0 +1,12 @@
+namespace CyreRia.SerialPortApplication
+{
+    /// <summary>
+    /// Settings page for AT+GTUFS.
+    /// </summary>
+    public class GTUFS : CommandPage
+    {
+        public GTUFS() : base("GTUFS", "Upgrade Of Fuel Sensor")
+        {
+        }
+    }
+}
