@@ -505,8 +505,8 @@ namespace CyreRia
         /// <summary>
         /// Resends the selected log entries by re-queuing the same ATCOMMAND objects, so each keeps
         /// its original ID. State is reset and the send time restamped. Obj is pointed at a fresh
-        /// ListViewItem, so the old row no longer tracks the command. Nothing here calls
-        /// CommandSend.
+        /// ListViewItem, so the old row no longer tracks the command. CommandSend then starts the
+        /// queue unless a command is already running.
         /// </summary>
         private void Item1_Click(object sender, EventArgs e)
         {
@@ -522,6 +522,7 @@ namespace CyreRia
                 atc.Obj = LV_Item;
                 Queue_ATCs.Enqueue(atc);
             }
+            CommandSend(null);
         }
         /// <summary>
         /// Removes the selected rows from the log view only. The ATCOMMAND objects are not touched.

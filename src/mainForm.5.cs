@@ -461,13 +461,14 @@ namespace CyreRia
         public string GetSoftwareVersion(string str)
         {
             // The first line that contains GV350M is returned, starting at that marker, so any
-            // text before it on the line is left out. "N/A" is returned when no line has it.
+            // text before it on the line is left out, and so is the CR that ends it. "N/A" is
+            // returned when no line has it.
             string[] split = str.Split('\n');
             for (int i = 0; i < split.Length; i++)
             {
                 if (split[i].Contains("GV350M"))
                 {
-                    return split[i].Substring(split[i].IndexOf("GV350M"));
+                    return split[i].Substring(split[i].IndexOf("GV350M")).TrimEnd('\r');
                 }
             }
             return "N/A";
@@ -483,7 +484,7 @@ namespace CyreRia
                 {
                     // The match is on GV350M_HW, but the substring starts at GV350M, so the
                     // returned text keeps the "GV350M_" prefix.
-                    return split[i].Substring(split[i].IndexOf("GV350M"));
+                    return split[i].Substring(split[i].IndexOf("GV350M")).TrimEnd('\r');
                 }
             }
             return "N/A";

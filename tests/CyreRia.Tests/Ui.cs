@@ -18,6 +18,7 @@ namespace CyreRia.Tests
     public static class Ui
     {
         private static Form host;
+        private static bool answering;
         public static List<string> Messages = new List<string>();
         public static Func<Form, bool> Answer = form => false;
 
@@ -43,6 +44,7 @@ namespace CyreRia.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+            SerialPump.Pump.Start(() => Program.mainform == null ? null : Program.mainform.sp);
         }
 
         private static void CloseDialogs()
@@ -56,9 +58,17 @@ namespace CyreRia.Tests
                     lock (Messages) Messages.Add(box.LB_MESSAGE.Text);
                     box.DialogResult = DialogResult.OK;
                 }
-                else if (Answer(form))
+                else if (!answering)
                 {
-                    Answer = f => false;
+                    // Answered after this tick: a dialog's answer may open another modal box,
+                    // which only a later tick can close.
+                    answering = true;
+                    Form dialog = form;
+                    host.BeginInvoke(new Action(() =>
+                    {
+                        if (Answer(dialog)) Answer = f => false;
+                        answering = false;
+                    }));
                 }
             }
         }
