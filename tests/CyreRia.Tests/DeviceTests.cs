@@ -48,8 +48,13 @@ namespace CyreRia.Tests
             using (DeviceLine line = new DeviceLine())
             {
                 mainForm main = StartOpen(line);
-                Ui.Run(() => Ui.Call(main, "LL_GTBZA_LinkClicked", null, null));
-                Ui.Run(() => main.bza.TB_PARAMETERS.Text = "1,5,2");
+                string logFile = Path.GetTempFileName();
+                Ui.Run(() =>
+                {
+                    main.log_save_path = logFile;
+                    Ui.Call(main, "LL_GTBZA_LinkClicked", null, null);
+                    main.bza.TB_PARAMETERS.Text = "1,5,2";
+                });
                 Press(main, null, "BTN_SEND_MAINFORM_Click");
                 WaitMessage("Succeed to Write GTBZA");
                 Assert.Contains("device: received AT+ESLP=0\ndevice: received AT+MCUCMD=1\ndevice: received AT+MCUCMD=17\ndevice: received AT+IDVER\n" +
@@ -69,6 +74,26 @@ namespace CyreRia.Tests
                 Press(main, null, "BTN_READ_MAINFORM_Click");
                 WaitMessage("Succeed to Read GTBZA");
                 Assert.Equal("1,5,2", Ui.Get(() => main.bza.TB_PARAMETERS.Text));
+                Assert.True(Ui.WaitFor(() => File.ReadAllText(logFile).Contains("] AT+GTBZA=gv350m,1,5,2,FFFF$")));
+
+                string versions = null;
+                Ui.Answer = form =>
+                {
+                    About about = form as About;
+                    if (about == null) return false;
+                    versions = about.label_hardware.Text + " " + about.label_software.Text;
+                    about.Close();
+                    return true;
+                };
+                Press(main, null, "TSMI_ABOUT_MAINFORM_Click");
+                Assert.Equal("GV350M_HW_V1.2 GV350M_R01A02V01", versions);
+
+                Press(main, null, "TSB_CONNECT_MAINFORM_Click");
+                Assert.False(Ui.Get(() => main.sp.IsOpen));
+                Press(main, null, "BTN_SEND_MAINFORM_Click");
+                WaitMessage("Please open the uart first");
+                Press(main, null, "TSB_CONNECT_MAINFORM_Click");
+                Assert.True(Ui.Get(() => main.sp.IsOpen));
             }
         }
 
