@@ -153,7 +153,7 @@ namespace CyreRia.Tests
         }
 
         [Fact]
-        public void ErrorAnswerGivesAFailRowAndReExecuteSendsTheRowAgain()
+        public void ErrorAnswerGivesAFailRowThatTheLogMenuReExecutesExportsAndDeletes()
         {
             using (DeviceLine line = new DeviceLine())
             {
@@ -172,11 +172,22 @@ namespace CyreRia.Tests
                 {
                     Ui.Call(main, "TSMI_OPERATION_MAINFORM_Click", null, null);
                     rows.Items[0].Selected = true;
-                    Assert.Equal(1, rows.SelectedItems.Count);
                     Ui.Call(main, "Item1_Click", null, null);
                 });
                 Assert.True(Ui.WaitFor(() => rows.Items.Count == 2));
                 Assert.Equal(2, Count(line.Log, "received AT+XYZ=1,2"));
+
+                string export = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+                Ui.AnswerFile(export);
+                Press(main, null, "Item5_Click");
+                Assert.Equal(2, File.ReadAllLines(export).Length);
+                Assert.EndsWith("\tFail", File.ReadAllLines(export)[1]);
+                Ui.Run(() =>
+                {
+                    Ui.Call(main, "Item2_Click", null, null);
+                    Assert.Equal("Fail", rows.Items[0].SubItems[3].Text);
+                    Assert.Single(rows.Items);
+                });
             }
         }
 
