@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,6 +7,27 @@ namespace CyreRia.Tests
 {
     public class PageTests
     {
+        [Fact]
+        public void EveryLinkShowsItsPageAndPutsItsCommandIntoTheSendBox()
+        {
+            mainForm main = Ui.Start(Ui.Quiet);
+            Ui.Run(() =>
+            {
+                int links = 0;
+                foreach (MethodInfo link in typeof(mainForm).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+                {
+                    if (!link.Name.StartsWith("LL_GT")) continue;
+                    string code = link.Name.Substring(3, 5);
+                    link.Invoke(main, new object[] { null, null });
+                    Assert.Equal(code, main.panel5.Controls[0].GetType().Name);
+                    Assert.StartsWith("AT+" + code + "=gv350m,", main.TB_SEND_MAINFORM.Text);
+                    Assert.Contains(main.TB_SEND_MAINFORM.Text, main.CommandTextList[code]);
+                    links++;
+                }
+                Assert.Equal(56, links);
+            });
+        }
+
         [Fact]
         public void EditingAPageRebuildsItsCommandTextAndTheSendBoxWhileShown()
         {
