@@ -40,8 +40,11 @@ namespace CyreRia
             {
                 e.Graphics.FillRectangle(back, bar);
             }
-            TextRenderer.DrawText(e.Graphics, (collapsed ? "+  " : "-  ") + caption, new Font(Font, FontStyle.Bold), new Rectangle(8, 0, Width - 8, BarHeight),
-                Color.White, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            using (Font bold = new Font(Font, FontStyle.Bold))
+            {
+                TextRenderer.DrawText(e.Graphics, (collapsed ? "+  " : "-  ") + caption, bold, new Rectangle(8, 0, Width - 8, BarHeight),
+                    Color.White, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            }
         }
 
         protected override void OnMouseClick(MouseEventArgs e)
