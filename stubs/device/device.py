@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the GV350M tracking device on one end of a serial line (a pseudo-terminal).
+"""Stand-in for the tracking device on one end of a serial line (a pseudo-terminal).
 
 It echoes every line it receives and answers it: wake-up and sleep, its versions and IMEI, and
 the AT+GTXXX configuration commands, which it stores (one text per entry for the multi-entry
