@@ -188,6 +188,12 @@ namespace CyreRia
                 file_buf = new byte[length];
                 file.Read(file_buf, 0, length);
                 file.Close();
+                // A file that ends within its 128-byte header holds no firmware.
+                if (length <= 128)
+                {
+                    new GVMessageBox("The firmware selected contains some errors", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
+                    return;
+                }
 
                 // Progress moves in steps of about 1%. For example, a 50,000-byte file gives steps
                 // of 500, and the bar's Maximum is the file length, so file offsets can be shown
@@ -206,7 +212,7 @@ namespace CyreRia
                     }
                 }
                 device_name = System.Text.Encoding.Default.GetString(file_buf, 6, i - 6);
-                if(!device_name.Contains("_"))
+                if(!device_name.Contains("_") || device_name.Split((char)0x5F)[1].Length < 3)
                 {
                     new GVMessageBox("The firmware selected contains some errors", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                     return;
@@ -232,6 +238,11 @@ namespace CyreRia
             file_buf = new byte[length];
             file.Read(file_buf, 0, length);
             file.Close();
+            if (length <= 128)
+            {
+                new GVMessageBox("The firmware selected contains some errors", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
+                return -1;
+            }
 
             pgb_interval = length / 100;
             PGB_UPGRADE.Maximum = length;
@@ -245,7 +256,7 @@ namespace CyreRia
                 }
             }
             device_name = System.Text.Encoding.Default.GetString(file_buf, 6, i - 6);
-            if(!device_name.Contains("_"))
+            if(!device_name.Contains("_") || device_name.Split((char)0x5F)[1].Length < 3)
             {
                 new GVMessageBox("The firmware selected contains some errors", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                 return -1;

@@ -53,10 +53,8 @@ namespace CyreRia
             // "yes" or an empty value.
             command_back = ini.ReadValue("Setting", "CommandBack").Equals("YES") ? true : false;
             command_slowclock = ini.ReadValue("Setting", "CommandSlowClock").Equals("YES") ? true : false;
-            // Convert.ToInt32 returns 0 for a null string but throws FormatException for an empty
-            // or non-numeric one. An existing file that lacks CommandTimeout or holds text there
-            // will make this line fail at startup.
-            command_timeout = Convert.ToInt32(ini.ReadValue("Setting", "CommandTimeout"));
+            // A file that lacks CommandTimeout or holds text there gets the default of 10.
+            if (!int.TryParse(ini.ReadValue("Setting", "CommandTimeout"), out command_timeout)) command_timeout = 10;
 
             // The port dialog is opened before any settings page exists, so anything it runs
             // during this call cannot yet rely on the pages or the lookup tables filled below.

@@ -139,10 +139,11 @@ namespace CyreRia
                 {
                     new GVMessageBox("Please check the serial port", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                 }
-                this.TSB_CONNECT_MAINFORM.Text = "Disconnect";
+                // A port that failed to open is shown closed, so Connect can try it again.
+                this.TSB_CONNECT_MAINFORM.Text = this.sp.IsOpen ? "Disconnect" : "Connect";
                 this.com_name.Text = Program.portname;
                 this.baud_rate.Text = Program.baudrate.ToString();
-                this.com_status.Text = "Connected";
+                this.com_status.Text = this.sp.IsOpen ? "Connected" : "Disconnected";
                 this.UpdateCommandStatus("");
                 this.UpdateCommandProgressStatus("");
                 this.IsReadWriteEnabled();
@@ -737,7 +738,7 @@ namespace CyreRia
             {
                 int executeTimeout = 0;
                 // Multi-entry panels get 2000 ms, all others 1000 ms.
-                if (this.usercontrol.Equals(this.geo) || this.usercontrol.Equals(this.peo) || this.usercontrol.Equals(this.tmp) || this.usercontrol.Equals(this.udf) || this.usercontrol.Equals(this.cmd) || this.usercontrol.Equals(this.udf) || this.usercontrol.Equals(this.fsc))
+                if (this.usercontrol.Equals(this.geo) || this.usercontrol.Equals(this.peo) || this.usercontrol.Equals(this.tmp) || this.usercontrol.Equals(this.udf) || this.usercontrol.Equals(this.cmd) || this.usercontrol.Equals(this.clt) || this.usercontrol.Equals(this.fsc))
                 {
                     executeTimeout = 2000;
                 }

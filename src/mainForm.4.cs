@@ -247,7 +247,8 @@ namespace CyreRia
 
         private void rawcomview_FormClosed(object sender, FormClosedEventArgs e)
         {
-            rawcomview = null;
+            // Only the live view is dropped; an older window closing leaves it in place.
+            if (sender == rawcomview) rawcomview = null;
         }
         #endregion
 

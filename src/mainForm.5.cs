@@ -305,7 +305,7 @@ namespace CyreRia
         {
             string[] split = str.Split(',');
             string[] split2 = split[0].Split('=');
-            split[0] = split2[0] + Program.password;
+            split[0] = split2[0] + "=" + Program.password;
 
             string text2 = "";
             for (int i = 0; i < split.Length; i++)

@@ -206,8 +206,6 @@ namespace CyreRia
                                         {
                                             GVMessageBox gvmb0 = new GVMessageBox(Executing_CMD.BelongTo + ":" + Command_error_count + " comomands failed to execute", Program.DEVICE_NAME + " MessageBox", false);
                                             gvmb0.ShowDialog();
-                                            // The count is reset only after it has been shown.
-                                            Command_error_count = 0;
                                         }
                                         else
                                         {
@@ -242,6 +240,8 @@ namespace CyreRia
                                     gvmb.ShowDialog();
                                 }
                             }
+                            // The group ends here, so its failure count ends too, shown or not.
+                            Command_error_count = 0;
                         }
                         Executing_CMD = null;
                     }
@@ -297,8 +297,10 @@ namespace CyreRia
                             {
                                 GVMessageBox gvmb0 = new GVMessageBox(Executing_CMD.BelongTo + ":" + Command_error_count + " comomands failed to execute", Program.DEVICE_NAME + " MessageBox", false);
                                 gvmb0.ShowDialog();
-                                Command_error_count = 0;
                             }
+                            // A failed closing sleep still ends the group and any batch.
+                            Command_error_count = 0;
+                            operate_all_configuration = 0;
                         }
                         UpdateCommandStatus(Executing_CMD.BelongTo + " Fail");
                     }
@@ -318,8 +320,10 @@ namespace CyreRia
                     GVMessageBox gvpwd = new GVMessageBox("Password is error", Program.DEVICE_NAME + " MessageBox", false);
                     gvpwd.ShowDialog();
                     Executing_CMD = null;
-                    // Drop the queued commands so nothing more is sent with a rejected password.
+                    // Drop the queued commands so nothing more is sent with a rejected password;
+                    // a read-all or write-all batch ends with them.
                     Queue_ATCs.Clear();
+                    operate_all_configuration = 0;
                 }
             }
         }

@@ -743,9 +743,11 @@ namespace CyreRia.OtherSettings
 
             CB_CLASCACTION_GTRTO.SelectedIndex = 0;
             CB_OTPUTDIRECTION_GTRTO.SelectedIndex = 0;
-            CB_SUBCOMMAND_GTRTO.SelectedIndex = 0;
             CB_CANMODE.SelectedIndex = 0;
             CB_RESETLEVEL_GTRTO.SelectedIndex = 0;
+            // Selected last: the defaults above each set a mask of their own, which sub command 0
+            // then clears.
+            CB_SUBCOMMAND_GTRTO.SelectedIndex = 0;
 
             Program.mainform.CommandTextList["GTRTO"] = GetCommandText();
 
@@ -800,6 +802,7 @@ namespace CyreRia.OtherSettings
                 }
                 else if (CB_SUBCOMMAND_GTRTO.SelectedIndex == 22)
                 {
+                    panel5.Enabled = panel6.Enabled = panel7.Enabled = false;
                     collapsableGroup4.Visible = true;
                     str_mask = ati_mask.ToString("X8");
                 }
@@ -815,7 +818,6 @@ namespace CyreRia.OtherSettings
                     panel6.Visible = false;
                     panel7.Visible = false;
                     collapsableGroup1.Height = 200;
-                    str_temp_mask = str_mask;
                     str_mask = "";
                 }
 
@@ -915,6 +917,12 @@ namespace CyreRia.OtherSettings
             else if (sender.Equals(CB_CANMODE))
             {
                 str_mask = CB_CANMODE.SelectedIndex.ToString();
+            }
+            // The READ mask is kept while READ is selected, so it comes back after any other sub
+            // command.
+            if (CB_SUBCOMMAND_GTRTO.SelectedIndex == 2)
+            {
+                str_temp_mask = str_mask;
             }
 
             Program.mainform.CommandTextList["GTRTO"] = GetCommandText();

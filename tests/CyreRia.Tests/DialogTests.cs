@@ -62,6 +62,8 @@ namespace CyreRia.Tests
                     Assert.Equal("newpass", Program.password);
                     Assert.Equal("gv350m", Program.oldpassword);
                     Assert.Equal("/nonexistent/port", Program.portname);
+                    Assert.Equal("Disconnected", ((ToolStripStatusLabel)Ui.Field(main, "com_status")).Text);
+                    Assert.Equal("Connect", main.TSB_CONNECT_MAINFORM.Text);
                     Assert.Equal("AT+GTSOS=newpass,,FFFF$", main.CommandTextList["GTSOS"]);
                     Assert.Equal("AT+GTSOS=newpass,,FFFF$", main.TB_SEND_MAINFORM.Text);
                     Assert.StartsWith("AT+GTUDF=newpass,0,", main.CommandTextList["GTUDF"]);

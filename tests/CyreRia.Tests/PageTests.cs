@@ -73,6 +73,31 @@ namespace CyreRia.Tests
         }
 
         [Fact]
+        public void RealTimeOperationKeepsTheReadMaskAcrossOtherSubCommands()
+        {
+            mainForm main = Ui.Start(Ui.Quiet);
+            Ui.Run(() =>
+            {
+                main.rto.CB_SUBCOMMAND_GTRTO.SelectedIndex = 2;
+                ((ComboBox)Ui.Field(main.rto, "CB_MASKCHOICE_GTRTO")).SelectedIndex = 0;
+                CheckedListBox configuration = (CheckedListBox)Ui.Field(main.rto, "CHECKLB_CONFIGURATION_GTRTO");
+                configuration.SetItemChecked(0, true);
+                configuration.SetItemChecked(3, true);
+                string read = "AT+GTRTO=gv350m,2,0000000000000009,0,,,,FFFF$";
+                Assert.Equal(read, main.CommandTextList["GTRTO"]);
+
+                // Through GPS and RTL (both without a mask), then through ATI (a mask of its own).
+                foreach (int[] others in new[] { new[] { 0, 1 }, new[] { 22 } })
+                {
+                    foreach (int other in others) main.rto.CB_SUBCOMMAND_GTRTO.SelectedIndex = other;
+                    Assert.DoesNotContain("0000000000000009", main.TB_SEND_MAINFORM.Text);
+                    main.rto.CB_SUBCOMMAND_GTRTO.SelectedIndex = 2;
+                    Assert.Equal(read, main.CommandTextList["GTRTO"]);
+                }
+            });
+        }
+
+        [Fact]
         public void ServerPagesCopyTheirSharedFieldsThroughTheirButtons()
         {
             mainForm main = Ui.Start(Ui.Quiet);

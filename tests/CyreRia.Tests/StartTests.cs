@@ -46,7 +46,7 @@ namespace CyreRia.Tests
                         Assert.StartsWith("AT+" + code + "=gv350m,", main.CommandTextList[code]);
                     }
                 }
-                Assert.StartsWith("AT+GTRTO=gv350m,", main.CommandTextList["GTRTO"]);
+                Assert.Equal("AT+GTRTO=gv350m,0,,0,,,,FFFF$", main.CommandTextList["GTRTO"]);
                 Assert.Equal(main.fvr.GetCommandText(), main.CommandTextList["GTFVR"]);
                 Assert.Same(main.bd, main.panel5.Controls[0]);
             });

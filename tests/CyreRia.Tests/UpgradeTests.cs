@@ -65,6 +65,32 @@ namespace CyreRia.Tests
         }
 
         [Fact]
+        public void FirmwareWithABadHeaderIsReportedAtSelectAndAtStart()
+        {
+            using (DeviceLine line = new DeviceLine())
+            {
+                mainForm main = Ui.Start(Ui.Quiet);
+                line.Open(main);
+                Ui.Run(() => Ui.Call(main, "linkLabel8_LinkClicked", null, null));
+                // A good file first, so Start is enabled when the bad ones are picked after it.
+                Ui.AnswerFile(Firmware("GV350M_R01A03V05", 10));
+                Ui.Run(() => ((Button)Ui.Field(main.upg, "BTN_SELECT_UPGRADE")).PerformClick());
+                lock (Ui.Messages) Ui.Messages.Clear();
+
+                string tooShort = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".enc");
+                File.WriteAllBytes(tooShort, Encoding.ASCII.GetBytes("......GV350M_R01A03V05".PadRight(40, 'A')));
+                foreach (string firmware in new[] { Firmware("GV350M_R1", 10), tooShort })
+                {
+                    Ui.AnswerFile(firmware);
+                    Ui.Run(() => ((Button)Ui.Field(main.upg, "BTN_SELECT_UPGRADE")).PerformClick());
+                    Ui.Run(() => ((Button)Ui.Field(main.upg, "BTN_START_UPGRADE")).PerformClick());
+                }
+                lock (Ui.Messages) Assert.Equal(4, Ui.Messages.FindAll(m => m == "The firmware selected contains some errors").Count);
+                Assert.DoesNotContain("received", line.Log);
+            }
+        }
+
+        [Fact]
         public void FirmwareOfAnotherDeviceIsRefused()
         {
             using (DeviceLine line = new DeviceLine())
