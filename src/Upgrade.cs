@@ -617,7 +617,7 @@ namespace CyreRia
             int length = Program.mainform.sp.BytesToRead;
             // If the next chunk would overflow the 102400-byte buffer, the data collected so far
             // is dropped and filling starts again at 0.
-            if (receive_count + length > 102400)
+            if (receive_count + length > receive_data.Length)
                 receive_count = 0;
             Program.mainform.sp.Read(receive_data, receive_count, length);
             receive_count += length;

@@ -121,7 +121,7 @@ namespace CyreRia
                                 string out_cmd = Executing_CMD.Text;
                                 // Skip the dialog during a read-all or write-all batch, and when
                                 // command_back is false.
-                                if ((operate_all_configuration == 0) && (command_back))   //only using this tool
+                                if ((operate_all_configuration == NO_ALL) && (command_back))   //only using this tool
                                 {
                                     GVMessageBox gvmb = new GVMessageBox("Succeed to " + out_cmd, Program.DEVICE_NAME + " MessageBox", true);
                                     gvmb.ShowDialog();
@@ -141,9 +141,9 @@ namespace CyreRia
                         //for simple commands flow here
                         if (Executing_CMD.Text.Contains("Read"))
                         {
-                            if (operate_all_configuration == 0)
+                            if (operate_all_configuration == NO_ALL)
                             { ParseCommandText(Executing_CMD.str_receive); }
-                            else if (operate_all_configuration == 1)
+                            else if (operate_all_configuration == READ_ALL)
                             { ParseCommandTextAll(Executing_CMD.str_receive); }
                         }
                         else if (Executing_CMD.Text.Contains("Ask software version"))
@@ -186,7 +186,7 @@ namespace CyreRia
                         // reported here and not for each command.
                         if (Executing_CMD.Text.Contains("Device sleep"))
                         {
-                            if (operate_all_configuration == 0)
+                            if (operate_all_configuration == NO_ALL)
                             {
                                 if (command_back)   //only using this tool 
                                 {
@@ -220,20 +220,20 @@ namespace CyreRia
                                     }
                                 }
                             }
-                            else if (operate_all_configuration == 1)
+                            else if (operate_all_configuration == READ_ALL)
                             {
                                 // The read-all or write-all batch ends at its closing sleep, so
                                 // later commands are treated as single operations again.
-                                operate_all_configuration = 0;
+                                operate_all_configuration = NO_ALL;
                                 if (command_back)      //only using this tool 
                                 {
                                     GVMessageBox gvmb = new GVMessageBox("Finished to read all the configuration", Program.DEVICE_NAME + " MessageBox", true);
                                     gvmb.ShowDialog();
                                 }
                             }
-                            else if (operate_all_configuration == 2)
+                            else if (operate_all_configuration == WRITE_ALL)
                             {
-                                operate_all_configuration = 0;
+                                operate_all_configuration = NO_ALL;
                                 if (command_back)      //only using this tool 
                                 {
                                     GVMessageBox gvmb = new GVMessageBox("Finished to write all the configuration", Program.DEVICE_NAME + " MessageBox", true);
@@ -258,7 +258,7 @@ namespace CyreRia
                     Add_LVItem("Fail");
                     if (Executing_CMD.Type == CommandType.ComplexCommand)
                     {
-                        if ((operate_all_configuration == 0) && (command_back))   //only using this tool 
+                        if ((operate_all_configuration == NO_ALL) && (command_back))   //only using this tool 
                         {
                             // A GTRTO command whose subcommand box is at index 4 and that fails at
                             // the GotoSleep step is still reported as a success.
@@ -300,7 +300,7 @@ namespace CyreRia
                             }
                             // A failed closing sleep still ends the group and any batch.
                             Command_error_count = 0;
-                            operate_all_configuration = 0;
+                            operate_all_configuration = NO_ALL;
                         }
                         UpdateCommandStatus(Executing_CMD.BelongTo + " Fail");
                     }
@@ -323,7 +323,7 @@ namespace CyreRia
                     // Drop the queued commands so nothing more is sent with a rejected password;
                     // a read-all or write-all batch ends with them.
                     Queue_ATCs.Clear();
-                    operate_all_configuration = 0;
+                    operate_all_configuration = NO_ALL;
                 }
             }
         }

@@ -283,9 +283,8 @@ namespace CyreRia
             }
             else
             {
-                // operate_all_configuration is 0 when idle, 1 during a bulk read and 2 during a
-                // bulk write. A non-zero value blocks starting another batch.
-                if (this.operate_all_configuration != 0)
+                // A bulk read or write under way blocks starting another batch.
+                if (this.operate_all_configuration != NO_ALL)
                 {
                     new GVMessageBox("A time consuming operation is being performed, please wait", Program.DEVICE_NAME + " Messagebox", false).ShowDialog();
                 }
@@ -322,7 +321,7 @@ namespace CyreRia
                     }
 
                     this.AddCMD_toQueue("AT+ESLP=1", "Device sleep", CommandType.SingleCommand, false, 500);
-                    this.operate_all_configuration = 1;  //读
+                    this.operate_all_configuration = READ_ALL;  //读
                     // The total is read after everything is queued, so it counts the whole batch
                     // including the wake, query and sleep commands and anything already in
                     // Queue_ATCs.
@@ -362,7 +361,7 @@ namespace CyreRia
             }
             else
             {
-                if (this.operate_all_configuration != 0)
+                if (this.operate_all_configuration != NO_ALL)
                 {
                     new GVMessageBox("A time consuming operation is being performed, please wait", Program.DEVICE_NAME + " Messagebox", false).ShowDialog();
                 }
@@ -490,7 +489,7 @@ namespace CyreRia
                         }
                     }
                     this.AddCMD_toQueue("AT+ESLP=1", "Device sleep", CommandType.SingleCommand, false, 500);
-                    this.operate_all_configuration = 2;  //写
+                    this.operate_all_configuration = WRITE_ALL;  //写
                     this.all_configuration_length = this.Queue_ATCs.Count;
                     this.CommandSend(null);
                 }
@@ -680,7 +679,7 @@ namespace CyreRia
                     }
                     this.Queue_ATCs.Clear();
                     this.Executing_CMD = null;
-                    this.operate_all_configuration = 0;
+                    this.operate_all_configuration = NO_ALL;
 
                     this.TSB_CONNECT_MAINFORM.Text = "Connect";
                     this.com_status.Text = "Disconnected";

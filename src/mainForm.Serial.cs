@@ -713,7 +713,7 @@ namespace CyreRia
                    Executing_CMD.Step = CommandStep.Wakeup;
                      }
                     UpdateCommandStatus(Executing_CMD.Text + " is excuting");
-                    if (operate_all_configuration == 0)
+                    if (operate_all_configuration == NO_ALL)
                     {
                         UpdateCommandProgressStatus("");
                     }

@@ -19,8 +19,7 @@ namespace CyreRia
     public partial class mainForm : Form
     {
         /// <summary>
-        /// The three values 0, 1 and 2 are distinct, and 0 equals the starting value of
-        /// operate_all_configuration.
+        /// The batch under way, held in operate_all_configuration: none, read all or write all.
         /// </summary>
         private const int NO_ALL = 0;
         private const int READ_ALL = 1;
@@ -83,10 +82,7 @@ namespace CyreRia
         public int command_timeout;
 
 
-        /// <summary>
-        /// Starts equal to NO_ALL.
-        /// </summary>
-        private int operate_all_configuration = 0;
+        private int operate_all_configuration = NO_ALL;
         private int all_configuration_length = 0;
 
         /// <summary>
