@@ -427,7 +427,7 @@ namespace CyreRia
         /// The upgrade panel has no command text. Read and Send are disabled after
         /// IsReadWriteEnabled so its result doesn't enable them again.
         /// </summary>
-        private void linkLabel8_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void LL_Upgrade_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.usercontrol = this.upg;
             IsReadWriteEnabled();
@@ -435,7 +435,7 @@ namespace CyreRia
             this.BTN_SEND_MAINFORM.Enabled = false;
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void LL_GTGAM_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.usercontrol = this.gam;
             IsReadWriteEnabled();

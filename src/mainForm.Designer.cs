@@ -36,7 +36,7 @@ namespace CyreRia
             this.TSMI_READFROMLOCAL_MAINFORM = new System.Windows.Forms.ToolStripMenuItem();
             this.TSB_SENDALL_MAINFORM = new System.Windows.Forms.ToolStripButton();
             this.TSB_SAVEALL_MAINFORM = new System.Windows.Forms.ToolStripDropDownButton();
-            this.saToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveFileConfigurationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFVRConfigurationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TSB_CONNECT_MAINFORM = new System.Windows.Forms.ToolStripButton();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -126,7 +126,7 @@ namespace CyreRia
             this.LL_GTUPC = new System.Windows.Forms.LinkLabel();
             this.xPanderPanel8 = new BSE.Windows.Forms.XPanderPanel();
             this.panel16 = new System.Windows.Forms.Panel();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.LL_GTGAM = new System.Windows.Forms.LinkLabel();
             this.LL_GTFVR = new System.Windows.Forms.LinkLabel();
             this.LL_GTCLT = new System.Windows.Forms.LinkLabel();
             this.LL_GTCAN = new System.Windows.Forms.LinkLabel();
@@ -137,7 +137,7 @@ namespace CyreRia
             this.LL_GTHMC = new System.Windows.Forms.LinkLabel();
             this.xPanderPanel9 = new BSE.Windows.Forms.XPanderPanel();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.linkLabel8 = new System.Windows.Forms.LinkLabel();
+            this.LL_Upgrade = new System.Windows.Forms.LinkLabel();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.LV_LOG_MAINFORM = new System.Windows.Forms.ListView();
@@ -146,11 +146,11 @@ namespace CyreRia
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.Item1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.Item2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.Item3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.Item4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.Item5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_REEXECUTE_MAINFORM = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_DELETE_MAINFORM = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_DELETEALL_MAINFORM = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_EXPORT_MAINFORM = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_EXPORTALL_MAINFORM = new System.Windows.Forms.ToolStripMenuItem();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.saveFileDialog2 = new System.Windows.Forms.SaveFileDialog();
@@ -361,7 +361,7 @@ namespace CyreRia
             // TSB_SAVEALL_MAINFORM
             // 
             this.TSB_SAVEALL_MAINFORM.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.saToolStripMenuItem,
+            this.saveFileConfigurationToolStripMenuItem,
             this.saveFVRConfigurationToolStripMenuItem});
             this.TSB_SAVEALL_MAINFORM.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TSB_SAVEALL_MAINFORM.Image = ((System.Drawing.Image)(resources.GetObject("TSB_SAVEALL_MAINFORM.Image")));
@@ -370,12 +370,12 @@ namespace CyreRia
             this.TSB_SAVEALL_MAINFORM.Size = new System.Drawing.Size(174, 22);
             this.TSB_SAVEALL_MAINFORM.Text = "Save All Configuration";
             // 
-            // saToolStripMenuItem
+            // saveFileConfigurationToolStripMenuItem
             // 
-            this.saToolStripMenuItem.Name = "saToolStripMenuItem";
-            this.saToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
-            this.saToolStripMenuItem.Text = "Save File Configuration";
-            this.saToolStripMenuItem.Click += new System.EventHandler(this.TSB_SAVEALL_MAINFORM_Click);
+            this.saveFileConfigurationToolStripMenuItem.Name = "saveFileConfigurationToolStripMenuItem";
+            this.saveFileConfigurationToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+            this.saveFileConfigurationToolStripMenuItem.Text = "Save File Configuration";
+            this.saveFileConfigurationToolStripMenuItem.Click += new System.EventHandler(this.TSB_SAVEALL_MAINFORM_Click);
             // 
             // saveFVRConfigurationToolStripMenuItem
             // 
@@ -1483,7 +1483,7 @@ namespace CyreRia
             // panel16
             // 
             this.panel16.AutoScroll = true;
-            this.panel16.Controls.Add(this.linkLabel1);
+            this.panel16.Controls.Add(this.LL_GTGAM);
             this.panel16.Controls.Add(this.LL_GTFVR);
             this.panel16.Controls.Add(this.LL_GTCLT);
             this.panel16.Controls.Add(this.LL_GTCAN);
@@ -1498,19 +1498,19 @@ namespace CyreRia
             this.panel16.Size = new System.Drawing.Size(237, 0);
             this.panel16.TabIndex = 0;
             // 
-            // linkLabel1
+            // LL_GTGAM
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.linkLabel1.Location = new System.Drawing.Point(15, 253);
-            this.linkLabel1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(226, 14);
-            this.linkLabel1.TabIndex = 32;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Tag = "0";
-            this.linkLabel1.Text = "GPS-Assisted Motion Measurement";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.LL_GTGAM.AutoSize = true;
+            this.LL_GTGAM.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LL_GTGAM.Location = new System.Drawing.Point(15, 253);
+            this.LL_GTGAM.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.LL_GTGAM.Name = "LL_GTGAM";
+            this.LL_GTGAM.Size = new System.Drawing.Size(226, 14);
+            this.LL_GTGAM.TabIndex = 32;
+            this.LL_GTGAM.TabStop = true;
+            this.LL_GTGAM.Tag = "0";
+            this.LL_GTGAM.Text = "GPS-Assisted Motion Measurement";
+            this.LL_GTGAM.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LL_GTGAM_LinkClicked);
             // 
             // LL_GTFVR
             // 
@@ -1632,26 +1632,26 @@ namespace CyreRia
             // panel1
             // 
             this.panel1.AutoScroll = true;
-            this.panel1.Controls.Add(this.linkLabel8);
+            this.panel1.Controls.Add(this.LL_Upgrade);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 25);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(237, 0);
             this.panel1.TabIndex = 0;
             // 
-            // linkLabel8
+            // LL_Upgrade
             // 
-            this.linkLabel8.AutoSize = true;
-            this.linkLabel8.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.linkLabel8.Location = new System.Drawing.Point(15, 15);
-            this.linkLabel8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.linkLabel8.Name = "linkLabel8";
-            this.linkLabel8.Size = new System.Drawing.Size(61, 14);
-            this.linkLabel8.TabIndex = 13;
-            this.linkLabel8.TabStop = true;
-            this.linkLabel8.Tag = "5";
-            this.linkLabel8.Text = "Upgrade";
-            this.linkLabel8.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel8_LinkClicked);
+            this.LL_Upgrade.AutoSize = true;
+            this.LL_Upgrade.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LL_Upgrade.Location = new System.Drawing.Point(15, 15);
+            this.LL_Upgrade.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.LL_Upgrade.Name = "LL_Upgrade";
+            this.LL_Upgrade.Size = new System.Drawing.Size(61, 14);
+            this.LL_Upgrade.TabIndex = 13;
+            this.LL_Upgrade.TabStop = true;
+            this.LL_Upgrade.Tag = "5";
+            this.LL_Upgrade.Text = "Upgrade";
+            this.LL_Upgrade.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LL_Upgrade_LinkClicked);
             // 
             // tabControl1
             // 
@@ -1716,48 +1716,48 @@ namespace CyreRia
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.Item1,
-            this.Item2,
-            this.Item3,
-            this.Item4,
-            this.Item5});
+            this.TSMI_REEXECUTE_MAINFORM,
+            this.TSMI_DELETE_MAINFORM,
+            this.TSMI_DELETEALL_MAINFORM,
+            this.TSMI_EXPORT_MAINFORM,
+            this.TSMI_EXPORTALL_MAINFORM});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(141, 114);
             // 
-            // Item1
+            // TSMI_REEXECUTE_MAINFORM
             // 
-            this.Item1.Name = "Item1";
-            this.Item1.Size = new System.Drawing.Size(140, 22);
-            this.Item1.Text = "Re-execute";
-            this.Item1.Click += new System.EventHandler(this.Item1_Click);
+            this.TSMI_REEXECUTE_MAINFORM.Name = "TSMI_REEXECUTE_MAINFORM";
+            this.TSMI_REEXECUTE_MAINFORM.Size = new System.Drawing.Size(140, 22);
+            this.TSMI_REEXECUTE_MAINFORM.Text = "Re-execute";
+            this.TSMI_REEXECUTE_MAINFORM.Click += new System.EventHandler(this.TSMI_REEXECUTE_MAINFORM_Click);
             // 
-            // Item2
+            // TSMI_DELETE_MAINFORM
             // 
-            this.Item2.Name = "Item2";
-            this.Item2.Size = new System.Drawing.Size(140, 22);
-            this.Item2.Text = "Delete";
-            this.Item2.Click += new System.EventHandler(this.Item2_Click);
+            this.TSMI_DELETE_MAINFORM.Name = "TSMI_DELETE_MAINFORM";
+            this.TSMI_DELETE_MAINFORM.Size = new System.Drawing.Size(140, 22);
+            this.TSMI_DELETE_MAINFORM.Text = "Delete";
+            this.TSMI_DELETE_MAINFORM.Click += new System.EventHandler(this.TSMI_DELETE_MAINFORM_Click);
             // 
-            // Item3
+            // TSMI_DELETEALL_MAINFORM
             // 
-            this.Item3.Name = "Item3";
-            this.Item3.Size = new System.Drawing.Size(140, 22);
-            this.Item3.Text = "Delete all";
-            this.Item3.Click += new System.EventHandler(this.Item3_Click);
+            this.TSMI_DELETEALL_MAINFORM.Name = "TSMI_DELETEALL_MAINFORM";
+            this.TSMI_DELETEALL_MAINFORM.Size = new System.Drawing.Size(140, 22);
+            this.TSMI_DELETEALL_MAINFORM.Text = "Delete all";
+            this.TSMI_DELETEALL_MAINFORM.Click += new System.EventHandler(this.TSMI_DELETEALL_MAINFORM_Click);
             // 
-            // Item4
+            // TSMI_EXPORT_MAINFORM
             // 
-            this.Item4.Name = "Item4";
-            this.Item4.Size = new System.Drawing.Size(140, 22);
-            this.Item4.Text = "Export";
-            this.Item4.Click += new System.EventHandler(this.Item4_Click);
+            this.TSMI_EXPORT_MAINFORM.Name = "TSMI_EXPORT_MAINFORM";
+            this.TSMI_EXPORT_MAINFORM.Size = new System.Drawing.Size(140, 22);
+            this.TSMI_EXPORT_MAINFORM.Text = "Export";
+            this.TSMI_EXPORT_MAINFORM.Click += new System.EventHandler(this.TSMI_EXPORT_MAINFORM_Click);
             // 
-            // Item5
+            // TSMI_EXPORTALL_MAINFORM
             // 
-            this.Item5.Name = "Item5";
-            this.Item5.Size = new System.Drawing.Size(140, 22);
-            this.Item5.Text = "Export all";
-            this.Item5.Click += new System.EventHandler(this.Item5_Click);
+            this.TSMI_EXPORTALL_MAINFORM.Name = "TSMI_EXPORTALL_MAINFORM";
+            this.TSMI_EXPORTALL_MAINFORM.Size = new System.Drawing.Size(140, 22);
+            this.TSMI_EXPORTALL_MAINFORM.Text = "Export all";
+            this.TSMI_EXPORTALL_MAINFORM.Click += new System.EventHandler(this.TSMI_EXPORTALL_MAINFORM_Click);
             // 
             // openFileDialog1
             // 

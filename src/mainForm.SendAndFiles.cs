@@ -509,7 +509,7 @@ namespace CyreRia
         /// ListViewItem, so the old row no longer tracks the command. CommandSend then starts the
         /// queue unless a command is already running.
         /// </summary>
-        private void Item1_Click(object sender, EventArgs e)
+        private void TSMI_REEXECUTE_MAINFORM_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem Lv in LV_LOG_MAINFORM.SelectedItems)
             {
@@ -528,7 +528,7 @@ namespace CyreRia
         /// <summary>
         /// Removes the selected rows from the log view only. The ATCOMMAND objects are not touched.
         /// </summary>
-        private void Item2_Click(object sender, EventArgs e)
+        private void TSMI_DELETE_MAINFORM_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem Lv in LV_LOG_MAINFORM.SelectedItems)
             {
@@ -538,7 +538,7 @@ namespace CyreRia
         /// <summary>
         /// Clears the whole log and resets Program.Cmdidx to 0 along with it.
         /// </summary>
-        private void Item3_Click(object sender, EventArgs e)
+        private void TSMI_DELETEALL_MAINFORM_Click(object sender, EventArgs e)
         {
             LV_LOG_MAINFORM.Items.Clear();
             Program.Cmdidx = 0;
@@ -546,7 +546,7 @@ namespace CyreRia
         /// <summary>
         /// Exports only the selected rows, passing false for saveAll.
         /// </summary>
-        private void Item4_Click(object sender, EventArgs e)
+        private void TSMI_EXPORT_MAINFORM_Click(object sender, EventArgs e)
         {
             saveFileDialog2.InitialDirectory = Environment.CurrentDirectory;
             if (saveFileDialog2.ShowDialog() == DialogResult.OK)
@@ -558,7 +558,7 @@ namespace CyreRia
         /// <summary>
         /// Exports every row in the log, passing true for saveAll.
         /// </summary>
-        private void Item5_Click(object sender, EventArgs e)
+        private void TSMI_EXPORTALL_MAINFORM_Click(object sender, EventArgs e)
         {
             saveFileDialog2.InitialDirectory = Environment.CurrentDirectory;
             if (saveFileDialog2.ShowDialog() == DialogResult.OK)

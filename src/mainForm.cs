@@ -227,11 +227,11 @@ namespace CyreRia
         private ToolStripStatusLabel baud_rate;
         private ToolStripStatusLabel command_progress;
         private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem Item1;
-        private ToolStripMenuItem Item2;
-        private ToolStripMenuItem Item3;
-        private ToolStripMenuItem Item4;
-        private ToolStripMenuItem Item5;
+        private ToolStripMenuItem TSMI_REEXECUTE_MAINFORM;
+        private ToolStripMenuItem TSMI_DELETE_MAINFORM;
+        private ToolStripMenuItem TSMI_DELETEALL_MAINFORM;
+        private ToolStripMenuItem TSMI_EXPORT_MAINFORM;
+        private ToolStripMenuItem TSMI_EXPORTALL_MAINFORM;
         private SaveFileDialog saveFileDialog2;
         private LinkLabel LL_BriDesc;
         public LinkLabel LL_GTQSS;
@@ -302,7 +302,7 @@ namespace CyreRia
         private LinkLabel LL_GTGPJ;
         private LinkLabel LL_GTFVR;
         private ToolStripDropDownButton TSB_SAVEALL_MAINFORM;
-        private ToolStripMenuItem saToolStripMenuItem;
+        private ToolStripMenuItem saveFileConfigurationToolStripMenuItem;
         private ToolStripMenuItem saveFVRConfigurationToolStripMenuItem;
         private LinkLabel LL_GTACD;
         private ToolStripStatusLabel LB_DEVINFO;
@@ -310,8 +310,8 @@ namespace CyreRia
         private LinkLabel LL_GTPGN;
         private XPanderPanel xPanderPanel9;
         private Panel panel1;
-        private LinkLabel linkLabel8;
-        private LinkLabel linkLabel1;
+        private LinkLabel LL_Upgrade;
+        private LinkLabel LL_GTGAM;
         private LinkLabel LL_GTASC;
 
         public mainForm()

@@ -172,19 +172,19 @@ namespace CyreRia.Tests
                 {
                     Ui.Call(main, "TSMI_OPERATION_MAINFORM_Click", null, null);
                     rows.Items[0].Selected = true;
-                    Ui.Call(main, "Item1_Click", null, null);
+                    Ui.Call(main, "TSMI_REEXECUTE_MAINFORM_Click", null, null);
                 });
                 Assert.True(Ui.WaitFor(() => rows.Items.Count == 2));
                 Assert.Equal(2, Count(line.Log, "received AT+XYZ=1,2"));
 
                 string export = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
                 Ui.AnswerFile(export);
-                Press(main, null, "Item5_Click");
+                Press(main, null, "TSMI_EXPORTALL_MAINFORM_Click");
                 Assert.Equal(2, File.ReadAllLines(export).Length);
                 Assert.EndsWith("\tFail", File.ReadAllLines(export)[1]);
                 Ui.Run(() =>
                 {
-                    Ui.Call(main, "Item2_Click", null, null);
+                    Ui.Call(main, "TSMI_DELETE_MAINFORM_Click", null, null);
                     Assert.Equal("Fail", rows.Items[0].SubItems[3].Text);
                     Assert.Single(rows.Items);
                 });

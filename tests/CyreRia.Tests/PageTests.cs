@@ -24,7 +24,7 @@ namespace CyreRia.Tests
                     Assert.Contains(main.TB_SEND_MAINFORM.Text, main.CommandTextList[code]);
                     links++;
                 }
-                Assert.Equal(56, links);
+                Assert.Equal(57, links);
             });
         }
 

@@ -34,7 +34,7 @@ namespace CyreRia.Tests
 
         private static string Upgrade(mainForm main, string firmware)
         {
-            Ui.Run(() => Ui.Call(main, "linkLabel8_LinkClicked", null, null));
+            Ui.Run(() => Ui.Call(main, "LL_Upgrade_LinkClicked", null, null));
             Ui.AnswerFile(firmware);
             Ui.Run(() => ((Button)Ui.Field(main.upg, "BTN_SELECT_UPGRADE")).PerformClick());
             Ui.Run(() => ((Button)Ui.Field(main.upg, "BTN_START_UPGRADE")).PerformClick());
@@ -71,7 +71,7 @@ namespace CyreRia.Tests
             {
                 mainForm main = Ui.Start(Ui.Quiet);
                 line.Open(main);
-                Ui.Run(() => Ui.Call(main, "linkLabel8_LinkClicked", null, null));
+                Ui.Run(() => Ui.Call(main, "LL_Upgrade_LinkClicked", null, null));
                 // A good file first, so Start is enabled when the bad ones are picked after it.
                 Ui.AnswerFile(Firmware("GV350M_R01A03V05", 10));
                 Ui.Run(() => ((Button)Ui.Field(main.upg, "BTN_SELECT_UPGRADE")).PerformClick());
