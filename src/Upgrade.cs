@@ -212,12 +212,12 @@ namespace CyreRia
                     }
                 }
                 device_name = System.Text.Encoding.Default.GetString(file_buf, 6, i - 6);
-                if(!device_name.Contains("_") || device_name.Split((char)0x5F)[1].Length < 3)
+                if(!device_name.Contains("_") || device_name.Split('_')[1].Length < 3)
                 {
                     new GVMessageBox("The firmware selected contains some errors", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                     return;
                 }
-                string[] sub = device_name.Split((char)0x5F);
+                string[] sub = device_name.Split('_');
                 // Keeps the first part and the first three characters of the second. For example,
                 // "AB_CDEF_X" becomes "AB_CDE", which must then appear in the APP_VERSION reply.
                 device_name = sub[0] + "_" + sub[1].Substring(0, 3);
@@ -226,14 +226,12 @@ namespace CyreRia
         }
         private int reload_file()
         {
-            OpenFileDialog file_dialog = new OpenFileDialog();
-            file_dialog.FileName = TB_FIRMWARE_UPGRADE.Text;
             if(!File.Exists(TB_FIRMWARE_UPGRADE.Text))
             {
                 new GVMessageBox("The firmware selected contains some errors", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                 return -1;
             }
-            FileStream file = new FileStream(file_dialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+            FileStream file = new FileStream(TB_FIRMWARE_UPGRADE.Text, FileMode.Open, FileAccess.Read, FileShare.Read);
             int length = (int)(file.Length);
             file_buf = new byte[length];
             file.Read(file_buf, 0, length);
@@ -256,12 +254,12 @@ namespace CyreRia
                 }
             }
             device_name = System.Text.Encoding.Default.GetString(file_buf, 6, i - 6);
-            if(!device_name.Contains("_") || device_name.Split((char)0x5F)[1].Length < 3)
+            if(!device_name.Contains("_") || device_name.Split('_')[1].Length < 3)
             {
                 new GVMessageBox("The firmware selected contains some errors", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                 return -1;
             }
-            string[] sub = device_name.Split((char)0x5F);
+            string[] sub = device_name.Split('_');
             device_name = sub[0] + "_" + sub[1].Substring(0, 3);
             return 0;
         }

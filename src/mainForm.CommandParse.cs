@@ -116,15 +116,11 @@ namespace CyreRia
                                 Add_LVItem("Success");
                                 UpdateCommandStatus(Executing_CMD.Text + " Success");
                                 UpdateDevInfo(Program.protocol_version, Program.software_version, Program.imei);
-                                // Text is copied before Executing_CMD is cleared below. ShowDialog
-                                // blocks, so Executing_CMD stays set while the dialog is open.
-                                string out_cmd = Executing_CMD.Text;
                                 // Skip the dialog during a read-all or write-all batch, and when
                                 // command_back is false.
                                 if ((operate_all_configuration == NO_ALL) && (command_back))   //only using this tool
                                 {
-                                    GVMessageBox gvmb = new GVMessageBox("Succeed to " + out_cmd, Program.DEVICE_NAME + " MessageBox", true);
-                                    gvmb.ShowDialog();
+                                    new GVMessageBox("Succeed to " + Executing_CMD.Text, Program.DEVICE_NAME + " MessageBox", true).ShowDialog();
                                 }
                                 // A complex command is released only at GotoSleep; every earlier
                                 // step leaves it current for the next reply.
@@ -204,19 +200,16 @@ namespace CyreRia
                                     {
                                         if (Command_error_count > 0)
                                         {
-                                            GVMessageBox gvmb0 = new GVMessageBox(Executing_CMD.BelongTo + ":" + Command_error_count + " comomands failed to execute", Program.DEVICE_NAME + " MessageBox", false);
-                                            gvmb0.ShowDialog();
+                                            new GVMessageBox(Executing_CMD.BelongTo + ":" + Command_error_count + " comomands failed to execute", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                                         }
                                         else
                                         {
-                                            GVMessageBox gvmb = new GVMessageBox("Succeed to " + Executing_CMD.BelongTo, Program.DEVICE_NAME + " MessageBox", true);
-                                            gvmb.ShowDialog();
+                                            new GVMessageBox("Succeed to " + Executing_CMD.BelongTo, Program.DEVICE_NAME + " MessageBox", true).ShowDialog();
                                         }
                                     }
                                     else
                                     {
-                                        GVMessageBox gvmb = new GVMessageBox("Succeed to " + Executing_CMD.BelongTo, Program.DEVICE_NAME + " MessageBox", true);
-                                        gvmb.ShowDialog();
+                                        new GVMessageBox("Succeed to " + Executing_CMD.BelongTo, Program.DEVICE_NAME + " MessageBox", true).ShowDialog();
                                     }
                                 }
                             }
@@ -227,8 +220,7 @@ namespace CyreRia
                                 operate_all_configuration = NO_ALL;
                                 if (command_back)      //only using this tool 
                                 {
-                                    GVMessageBox gvmb = new GVMessageBox("Finished to read all the configuration", Program.DEVICE_NAME + " MessageBox", true);
-                                    gvmb.ShowDialog();
+                                    new GVMessageBox("Finished to read all the configuration", Program.DEVICE_NAME + " MessageBox", true).ShowDialog();
                                 }
                             }
                             else if (operate_all_configuration == WRITE_ALL)
@@ -236,8 +228,7 @@ namespace CyreRia
                                 operate_all_configuration = NO_ALL;
                                 if (command_back)      //only using this tool 
                                 {
-                                    GVMessageBox gvmb = new GVMessageBox("Finished to write all the configuration", Program.DEVICE_NAME + " MessageBox", true);
-                                    gvmb.ShowDialog();
+                                    new GVMessageBox("Finished to write all the configuration", Program.DEVICE_NAME + " MessageBox", true).ShowDialog();
                                 }
                             }
                             // The group ends here, so its failure count ends too, shown or not.
@@ -264,13 +255,11 @@ namespace CyreRia
                             // the GotoSleep step is still reported as a success.
                             if (Executing_CMD.Text.Contains("GTRTO") && (rto.CB_SUBCOMMAND_GTRTO.SelectedIndex == 4) && (Executing_CMD.Step == CommandStep.GotoSleep))
                             {
-                                GVMessageBox gvmb = new GVMessageBox("Succeed to " + Executing_CMD.Text, Program.DEVICE_NAME + " MessageBox", true);
-                                gvmb.ShowDialog();
+                                new GVMessageBox("Succeed to " + Executing_CMD.Text, Program.DEVICE_NAME + " MessageBox", true).ShowDialog();
                             }
                             else
                             {
-                                GVMessageBox gvmb = new GVMessageBox("Failed to " + Executing_CMD.Text, Program.DEVICE_NAME + " MessageBox", false);
-                                gvmb.ShowDialog();
+                                new GVMessageBox("Failed to " + Executing_CMD.Text, Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                             }
                         }
                         // Complex commands report with Text and simple ones with BelongTo,
@@ -295,8 +284,7 @@ namespace CyreRia
                         {
                             if (command_back)   //only using this tool 
                             {
-                                GVMessageBox gvmb0 = new GVMessageBox(Executing_CMD.BelongTo + ":" + Command_error_count + " comomands failed to execute", Program.DEVICE_NAME + " MessageBox", false);
-                                gvmb0.ShowDialog();
+                                new GVMessageBox(Executing_CMD.BelongTo + ":" + Command_error_count + " comomands failed to execute", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                             }
                             // A failed closing sleep still ends the group and any batch.
                             Command_error_count = 0;
@@ -317,8 +305,7 @@ namespace CyreRia
                     Executing_CMD.Result = "Fail";
                     Add_LVItem("Fail");
                     UpdateCommandStatus(Executing_CMD.Text + " Fail");
-                    GVMessageBox gvpwd = new GVMessageBox("Password is error", Program.DEVICE_NAME + " MessageBox", false);
-                    gvpwd.ShowDialog();
+                    new GVMessageBox("Password is error", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                     Executing_CMD = null;
                     // Drop the queued commands so nothing more is sent with a rejected password;
                     // a read-all or write-all batch ends with them.

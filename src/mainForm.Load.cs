@@ -51,8 +51,8 @@ namespace CyreRia
 
             // Any value other than the exact, case-sensitive "YES" counts as false, including
             // "yes" or an empty value.
-            command_back = ini.ReadValue("Setting", "CommandBack").Equals("YES") ? true : false;
-            command_slowclock = ini.ReadValue("Setting", "CommandSlowClock").Equals("YES") ? true : false;
+            command_back = ini.ReadValue("Setting", "CommandBack").Equals("YES");
+            command_slowclock = ini.ReadValue("Setting", "CommandSlowClock").Equals("YES");
             // A file that lacks CommandTimeout or holds text there gets the default of 10.
             if (!int.TryParse(ini.ReadValue("Setting", "CommandTimeout"), out command_timeout)) command_timeout = 10;
 

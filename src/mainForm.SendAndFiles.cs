@@ -426,7 +426,7 @@ namespace CyreRia
             {
                 StreamReader sr = new StreamReader(path);
                 // The header line is read and dropped, never parsed.
-                string firstLine = sr.ReadLine();
+                sr.ReadLine();
                 while (!sr.EndOfStream)
                 {
                     string line = sr.ReadLine();
@@ -578,8 +578,7 @@ namespace CyreRia
             {
                 foreach (ListViewItem Lvi in LV_LOG_MAINFORM.Items)
                 {
-                    // The extra ';' after the statement is an empty statement and has no effect.
-                    sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}", Lvi.SubItems[0].Text, Lvi.SubItems[1].Text, Lvi.SubItems[2].Text, Lvi.SubItems[3].Text)); ;
+                    sw.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}", Lvi.SubItems[0].Text, Lvi.SubItems[1].Text, Lvi.SubItems[2].Text, Lvi.SubItems[3].Text));
                 }
             }
             else
